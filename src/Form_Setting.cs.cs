@@ -126,7 +126,7 @@ namespace TableClock
         private void set_picturebox_skin()
         {
             // デフォルトモデル
-            string pathbuf = @"Resources\thumbnail_tableclock14.png";
+            string pathbuf = "Resources/thumbnail_tableclock14.png";
 
             // "-1" means no skin is selected, and the bundled default thumbnail is shown instead.
             if (!_model_id.Equals("-1"))

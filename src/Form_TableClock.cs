@@ -34,7 +34,7 @@ namespace TableClock
 
         Boolean _is_TopMost;
         Boolean _is_timer_alarm_start;
-        public Record_mente _Record_mente;
+        public dynamic _Record_mente;
 
         Point mousePoint;
         public Form_Timer _Form_Timer;

@@ -23,17 +23,17 @@ namespace TableClock
         public static int model_thumbnail_size = 150;
 
         public static string _model_id_default = "0007";
-        public static string _model_resources_path = Path.GetDirectoryName(Application.ExecutablePath) + @"\Resources";
-        public static string _model_default_path = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\TableClock";
+        public static string _model_resources_path = Path.GetDirectoryName(Application.ExecutablePath) + "/Resources";
+        public static string _model_default_path = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "/TableClock";
         /// <summary>
         /// This must stay below _model_default_path, because static fields are initialised in
         /// textual order.
         /// </summary>
-        public static string _db_file = _model_default_path + @"\table_clock_sqlite.db";
+        public static string _db_file = _model_default_path + "/table_clock_sqlite.db";
         /// <summary>
-        /// The leading backslash is there so this can be appended directly to a folder path.
+        /// The leading slash is there so this can be appended directly to a folder path.
         /// </summary>
-        public static string _model_xml_file = @"\tableclocks.xml";
+        public static string _model_xml_file = "/tableclocks.xml";
 
         public static string RegistryKey = @"Software\TordaZo_TableClock";
 

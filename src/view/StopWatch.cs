@@ -113,7 +113,7 @@ namespace TableClock.view
             _Graphics = g;
 
             //背景,針の画像の読み込み,拡大縮小,原点取得
-            Image img_file = Image.FromFile("Resources\\back.png");
+            Image img_file = Image.FromFile("Resources/back.png");
 
             Size back_size = img_file.Size;							//原画像の大きさ
             Size clock_size = clock_range;								//適用するサイズ
@@ -155,9 +155,9 @@ namespace TableClock.view
             _org_point = new Point(pos.X + (int)(((float)clock_size.Width - (float)draw_size.Width) * 0.5),
                 pos.Y + (int)(((float)clock_size.Height - (float)draw_size.Height) * 0.5));						//出力エリア内での含める場合のはしっこで
 
-            _hour_hand_bitmap = getBitmapByScale(Image.FromFile("Resources\\hour_hand.png"), resizeFactor);
-            _minute_hand_bitmap = getBitmapByScale(Image.FromFile("Resources\\minute_hand.png"), resizeFactor);
-            _second_hand_bitmap = getBitmapByScale(Image.FromFile("Resources\\second_hand.png"), resizeFactor);
+            _hour_hand_bitmap = getBitmapByScale(Image.FromFile("Resources/hour_hand.png"), resizeFactor);
+            _minute_hand_bitmap = getBitmapByScale(Image.FromFile("Resources/minute_hand.png"), resizeFactor);
+            _second_hand_bitmap = getBitmapByScale(Image.FromFile("Resources/second_hand.png"), resizeFactor);
             // All anchor points are in design units. For example, (52.5, 75) becomes pixels
             // through actual_rate × resizeFactor.
             _center_second = mapping_corel2graph(52.5f, 75, actual_rate, resizeFactor);

@@ -151,10 +151,10 @@ namespace TableClock.view
 
             _Graphics = g;
 
-            string clock_bmp_file = "Resources\\back_tableclock14.png";
-            string hour_hand_bmp_file = "Resources\\hour_hand_tableclock14.png";
-            string minute_hand_bmp_file = "Resources\\minute_hand_tableclock14.png";
-            string second_hand_bmp_file = "Resources\\second_hand_tableclock07.png";
+            string clock_bmp_file = "Resources/back_tableclock14.png";
+            string hour_hand_bmp_file = "Resources/hour_hand_tableclock14.png";
+            string minute_hand_bmp_file = "Resources/minute_hand_tableclock14.png";
+            string second_hand_bmp_file = "Resources/second_hand_tableclock07.png";
 
             PointF pos = new PointF(0, 0);			//出力する位置（描画エリアの左上）
             float width0 = 115;						//この時計描画用のコレルドロー上の原画像の大きさ（背景画像）

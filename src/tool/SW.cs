@@ -1,0 +1,11 @@
+namespace TableClock.tool
+{
+    /// <summary>
+    /// ShowWindow commands used for WINDOWPLACEMENT.showCmd.
+    /// </summary>
+    public enum SW
+    {
+        SHOWNORMAL = 1,
+        SHOWMINIMIZED = 2,
+    }
+}
