@@ -52,7 +52,7 @@ namespace TableClock
             if (_is_form_calendar)
             { show_form_calendar(); }
             if (_is_form_datetime)
-            { show_form_datetime(); }
+            { show_form_datetime(); toolStripMenuItem_DateTime.Checked = true; }
         }
         private void initialize()
         {
