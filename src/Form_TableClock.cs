@@ -454,13 +454,13 @@ namespace TableClock
             {
                 _is_form_calendar = true;                       // カレンダー起動中
 
-                regkey.SetValue("_is_form_calendar", _is_form_calendar);
                 regkey.SetValue("prm_calendar_window_size.Width", _form_calendar.ClientSize.Width);
                 regkey.SetValue("prm_calendar_window_size.Height", _form_calendar.ClientSize.Height);
                 regkey.SetValue("prm_calendar_window_location.X", _form_calendar.Location.X);
                 regkey.SetValue("prm_calendar_window_location.Y", _form_calendar.Location.Y);
                 regkey.SetValue("prm_calendar_window_topmost", _form_calendar.TopMost);
             }
+            regkey.SetValue("_is_form_calendar", _is_form_calendar);
 
             _is_form_datetime = false;
             if (_form_datetime != null)

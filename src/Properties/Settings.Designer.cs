@@ -69,5 +69,14 @@ namespace TableClock.Properties {
                 this["rg_loc_y"] = value;
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://www.googleapis.com/calendar/v3/calendars/")]
+        public string google_calendar_url {
+            get {
+                return ((string)(this["google_calendar_url"]));
+            }
+        }
     }
 }

@@ -63,7 +63,7 @@ namespace TableClock.calendar
               "key={0}&timeMin={1}-01-01T00:00:00Z&timeMax={2}-01-01T00:00:00Z&maxResults={3}",
               apiKey, year, year + 1, 100);
             string url =
-              "https://www.googleapis.com/calendar/v3/calendars/" + calendarId + "/events?" + param;
+              Properties.Settings.Default.google_calendar_url + calendarId + "/events?" + param;
             // Any network or HTTP error gives an empty array instead of an exception.
             string json;
             try
