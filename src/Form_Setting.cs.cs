@@ -183,9 +183,6 @@ namespace TableClock
                 // The counter keeps each item's image index and list position equal to its index
                 // in Clocks, which the click handler relies on to find the selected model.
                 cnt++;
-
-                // オブジェクトを片付けておく
-                img.Dispose();
             }
         }
 

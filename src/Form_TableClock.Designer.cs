@@ -42,6 +42,7 @@ namespace TableClock
             this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem_setting = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem_save2registry = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItem_OS = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator3 = new System.Windows.Forms.ToolStripSeparator();
             this.toolStripMenuItem_help = new System.Windows.Forms.ToolStripMenuItem();
             this.ToolStripMenuItem_Exit = new System.Windows.Forms.ToolStripMenuItem();
@@ -71,11 +72,12 @@ namespace TableClock
             this.toolStripMenuItem_setting,
             this.toolStripMenuItem_record,
             this.toolStripMenuItem_save2registry,
+            this.toolStripMenuItem_OS,
             this.toolStripSeparator3,
             this.toolStripMenuItem_help,
             this.ToolStripMenuItem_Exit});
             this.contextMenuStrip1.Name = "contextMenuStrip1";
-            this.contextMenuStrip1.Size = new System.Drawing.Size(202, 308);
+            this.contextMenuStrip1.Size = new System.Drawing.Size(202, 330);
             // 
             // SToolStripMenuItem_Size
             // 
@@ -166,6 +168,15 @@ namespace TableClock
             this.toolStripMenuItem_save2registry.Text = "サイズ、位置などを保存(&R)";
             this.toolStripMenuItem_save2registry.ToolTipText = "サイズや表示位置などを保存します。次回起動時にはこの状態で起動します。";
             this.toolStripMenuItem_save2registry.Click += new System.EventHandler(this.toolStripMenuItem_save2registry_Click);
+            // 
+            // toolStripMenuItem_OS
+            // 
+            this.toolStripMenuItem_OS.CheckOnClick = true;
+            this.toolStripMenuItem_OS.Name = "toolStripMenuItem_OS";
+            this.toolStripMenuItem_OS.Size = new System.Drawing.Size(201, 22);
+            this.toolStripMenuItem_OS.Text = "起動時に実行(&O)";
+            this.toolStripMenuItem_OS.ToolTipText = "OSの起動時にTableClockを起動します（チェック付き）。再度選ぶと起動しなくなります（チェックなし）。";
+            this.toolStripMenuItem_OS.Click += new System.EventHandler(this.toolStripMenuItem_OS_Click);
             // 
             // toolStripSeparator3
             // 
@@ -259,5 +270,6 @@ namespace TableClock
         private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_help;
         private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_save2registry;
         private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_record;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_OS;
     }
 }

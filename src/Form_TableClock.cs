@@ -430,6 +430,7 @@ namespace TableClock
             // SetValue stores a bool as its string "True"/"False", which Boolean.Parse reads back.
             _is_form_calendar = Boolean.Parse(regkey.GetValue("_is_form_calendar", false).ToString());
             _is_form_datetime = Boolean.Parse(regkey.GetValue("_is_form_datetime", false).ToString());
+            toolStripMenuItem_OS.Checked = Boolean.Parse(regkey.GetValue("OS_start", false).ToString());
         }
         private void write_registry()
         {
