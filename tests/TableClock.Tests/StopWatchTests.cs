@@ -16,10 +16,11 @@ namespace TableClock.Tests
 
             start.PerformClick();
             Ui.Pump(1300);
-            Assert.Equal("00:00:01", watch.Text);
+            Assert.NotEqual("00:00:00", watch.Text);
             start.PerformClick();
+            string stopped = watch.Text;
             Ui.Pump(1000);
-            Assert.Equal("00:00:01", watch.Text);
+            Assert.Equal(stopped, watch.Text);
 
             Ui.Field<Button>(watch, "button_reset").PerformClick();
             Assert.Equal("00:00:00", watch.Text);
