@@ -102,7 +102,7 @@ namespace TableClock
 
             timer_countdown.Stop();
             label_message.Text = "時間になりました";
-            if (parameters.prm_timer_sound != "")
+            if (System.IO.File.Exists(parameters.prm_timer_sound))
             {
                 new SoundPlayer(parameters.prm_timer_sound).Play();
             }

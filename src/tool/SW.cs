@@ -7,5 +7,6 @@ namespace TableClock.tool
     {
         SHOWNORMAL = 1,
         SHOWMINIMIZED = 2,
+        SHOWMAXIMIZED = 3,
     }
 }

@@ -42,6 +42,42 @@ namespace TableClock.Tests
             db.handle.delete_Table_timer_ALL();
         }
 
+        /// <summary>
+        /// Notes the file that a sound is loaded from: the test host's legacy policy swallows the
+        /// sound thread's exception that ends the program, so the load itself is watched.
+        /// </summary>
+        class Loaded : System.Net.IWebRequestCreate
+        {
+            public static Uri uri;
+
+            public System.Net.WebRequest Create(Uri uri)
+            {
+                Loaded.uri = uri;
+                throw new System.Net.WebException("not found");
+            }
+        }
+
+        [Fact]
+        public void A_sound_file_that_is_gone_ends_the_countdown_with_the_message_and_no_sound()
+        {
+            timer.parameters.prm_timer_sound = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "gone.wav");
+            timer.parameters.write_registry();
+            System.Net.WebRequest.RegisterPrefix(new Uri(timer.parameters.prm_timer_sound).AbsoluteUri, new Loaded());
+            Form_TableClock clock = Ui.NewClock();
+            Form_Timer form = Open(clock);
+
+            Start(form, 0, 1);
+            Ui.Pump(1600);
+            Assert.Equal("時間になりました", Ui.Field<Label>(form, "label_message").Text);
+            Assert.Null(Loaded.uri);
+
+            form.Close();
+            clock.Close();
+            timer.parameters.prm_timer_sound = "";
+            timer.parameters.write_registry();
+            db.handle.delete_Table_timer_ALL();
+        }
+
         [Fact]
         public void The_most_used_duration_comes_first_and_clear_empties_the_history()
         {
