@@ -100,8 +100,8 @@ namespace TableClock
 
             // スキン情報を読み込む
             _model_clocks = handle.read_model_xml(skin_xml);
-            // A null result means the description file could not be read, and the list is not
-            // rebuilt in that case.
+            // A null result means the description file could not be read, and the list is then
+            // emptied so no item of the previous folder can be clicked.
             if (_model_clocks != null)
             {
                 // リストビューに描写する
@@ -110,6 +110,7 @@ namespace TableClock
             else
             {
                 // スキン設定ファイルがない。
+                listView_skin.Clear();
                 MessageBox.Show(
                     "スキン用のファイル[" + constants._model_xml_file + "]がありません。" +
                     "\nスキン画像を格納しているディレクトリを指定してください。",

@@ -100,11 +100,12 @@ namespace TableClock
         private void create_TableClock()
         {
             // A model ID of "-1" selects the built-in clock without reading the XML. A model that
-            // is not found in the XML falls back to the same clock.
+            // is not found in the XML falls back to the same clock, which is a circle of ratio 1.
             if (_model_id.Equals("-1"))
             {
                 // The clock draws through a Graphics created for the current window at the current
                 // ClientSize, which is why every size change ends in redraw().
+                set_shape(new model.TableClockModel() { shape = "circle", width_corel = 1f, height_corel = 1f });
                 _clock = new view.TableClock(this.CreateGraphics(), ClientSize);    // 標準の時計
                 return;
             }
@@ -117,6 +118,7 @@ namespace TableClock
             }
             else
             {
+                set_shape(new model.TableClockModel() { shape = "circle", width_corel = 1f, height_corel = 1f });
                 _clock = new view.TableClock(this.CreateGraphics(), ClientSize);   // 標準の時計
             }
         }
@@ -225,6 +227,7 @@ namespace TableClock
             }
 
             Region = new Region(drawArea_path);
+            drawArea_path.Dispose();
         }
 
         private void Form_TableClock_ResizeBegin(object sender, EventArgs e)
@@ -431,6 +434,7 @@ namespace TableClock
             _is_form_calendar = Boolean.Parse(regkey.GetValue("_is_form_calendar", false).ToString());
             _is_form_datetime = Boolean.Parse(regkey.GetValue("_is_form_datetime", false).ToString());
             toolStripMenuItem_OS.Checked = Boolean.Parse(regkey.GetValue("OS_start", false).ToString());
+            regkey.Close();
         }
         private void write_registry()
         {
@@ -468,6 +472,7 @@ namespace TableClock
             { _is_form_datetime = true; }
 
             regkey.SetValue("_is_form_datetime", _is_form_datetime);
+            regkey.Close();
         }
         /// <summary>
         /// Tables are created only when missing, so existing alarms, timers and records are kept

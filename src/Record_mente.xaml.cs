@@ -169,6 +169,7 @@ namespace TableClock
             // group.
             db.handle.exec_sql(db.Table_Record_detail.make_deleteBymasterID_sql(_target_master._id));
             db.handle.exec_sql(_target_master.make_delete_sql());
+            _target_master = new db.Table_Record_master();  // 削除したグループは選択を外す
             // Only the group list is reloaded; the detail list and title still show whatever was
             // loaded before.
             db.handle.get_Table_Recoad_master_List(_Table_Record_master);

@@ -103,13 +103,13 @@ namespace TableClock.calendar
         // 
         public Boolean is_today()
         {
-            // Reads DateTime.Now three times, so a call across midnight can mix parts of two
-            // dates.
-            if (System.DateTime.Now.Year == year)
+            // DateTime.Now is read once, so a call across midnight compares with one date.
+            System.DateTime now = System.DateTime.Now;
+            if (now.Year == year)
             {
-                if (System.DateTime.Now.Month == month)
+                if (now.Month == month)
                 {
-                    if (System.DateTime.Now.Day == day)
+                    if (now.Day == day)
                     {
                         return true;
                     }

@@ -443,6 +443,7 @@ namespace TableClock.calendar
             prm_back_color_room.green = int.Parse(regkey.GetValue("back_color_room.green", default_back_color_room.green).ToString());
             prm_back_color_room.blue = int.Parse(regkey.GetValue("back_color_room.blue", default_back_color_room.blue).ToString());
             prt_color_info("back_color_room", prm_back_color_room.alpha, prm_back_color_room.red, prm_back_color_room.green, prm_back_color_room.blue);
+            regkey.Close();
         }
 
         /// <summary>
@@ -462,6 +463,7 @@ namespace TableClock.calendar
             regkey.SetValue("prm_calendar_window_location.Y", prm_calendar_window_location.Y);
 
             regkey.SetValue("prm_calendar_window_topmost", prm_calendar_window_topmost);
+            regkey.Close();
         }
 
         /// <summary>
@@ -599,6 +601,7 @@ namespace TableClock.calendar
             regkey.SetValue("back_color_room.red", prm_back_color_room.red);
             regkey.SetValue("back_color_room.green", prm_back_color_room.green);
             regkey.SetValue("back_color_room.blue", prm_back_color_room.blue);
+            regkey.Close();
         }
     }
 }

@@ -145,9 +145,8 @@ namespace TableClock.db
         {
             this.sound = ss;
 
-            // The returned flag is discarded, so is_sound keeps its old value while
-            // sound_file_name is updated.
-            judge_is_sound();
+            // is_sound and sound_file_name both follow the new path.
+            is_sound = judge_is_sound();
         }
 
         public string get_sound_file_name()
@@ -214,6 +213,7 @@ namespace TableClock.db
                 sound = this.sound,
                 onoff = this.onoff,
 
+                valid = this.valid,
                 _datetime = this._datetime,
                 is_sound = this.is_sound,
                 sound_file_name = this.sound_file_name

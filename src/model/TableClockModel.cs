@@ -11,14 +11,14 @@ namespace TableClock.model
     public class TableClockModels
     {
         /// <summary>
-        /// Each tableclock element maps to one entry; the list stays null when the file has none.
+        /// Each tableclock element maps to one entry; the list stays empty when the file has none.
         /// </summary>
         [XmlElement("tableclock")]
         public List<TableClockModel> Clocks
         {
             get;
             set;
-        }
+        } = new List<TableClockModel>();
     }
 
     /// <summary>

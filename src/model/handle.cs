@@ -8,7 +8,7 @@ namespace TableClock.model
     {
         /// <summary>
         /// Returns the first clock whose id matches, or null when the file is missing or no id
-        /// matches. A clock without an id attribute makes Equals throw here.
+        /// matches. A clock without an id attribute is passed over.
         /// </summary>
         public static TableClockModel get_model_clock(string file_path, string id)
         {
@@ -17,7 +17,7 @@ namespace TableClock.model
 
             foreach(TableClockModel clock in clocks.Clocks)
             {
-                if (clock.id.Equals(id)) return clock;
+                if (id.Equals(clock.id)) return clock;
             }
 
             return null;
@@ -25,7 +25,7 @@ namespace TableClock.model
 
         /// <summary>
         /// Returns null only when the file does not exist; malformed XML makes Deserialize throw,
-        /// and the stream is then left open.
+        /// and the stream is closed all the same.
         /// </summary>
         public static TableClockModels read_model_xml(String file_path)
         {
@@ -35,9 +35,15 @@ namespace TableClock.model
 
             XmlSerializer serializer = new XmlSerializer(typeof(TableClockModels));
 
-            TableClockModels models = (TableClockModels)serializer.Deserialize(stream);
-
-            stream.Close();
+            TableClockModels models;
+            try
+            {
+                models = (TableClockModels)serializer.Deserialize(stream);
+            }
+            finally
+            {
+                stream.Close();
+            }
 
             return models;
         }

@@ -16,8 +16,9 @@ namespace TableClock.view
             System.Threading.TimerCallback callback = MyTimerCallback;
             // Period in milliseconds: 60000 ms is one check per minute.
             long dueTime = 60000;
-            // A due time of 0 runs the first check at once rather than after a minute.
-            _timer = new System.Threading.Timer(callback, null, 0, dueTime);
+            // A due time of 0 runs the first check at once rather than after a minute. The UI
+            // thread's context is handed on, so the windows are opened on that thread.
+            _timer = new System.Threading.Timer(callback, SynchronizationContext.Current, 0, dueTime);
         }
         private static void MyTimerCallback(object state)
         {
@@ -29,9 +30,12 @@ namespace TableClock.view
             {
                 if (target.is_alarm_time(dt_now))
                 {
-                    Form_Alarm_Notification win = new Form_Alarm_Notification();
-                    win.dataFromParent = target;
-                    win.Show();
+                    ((SynchronizationContext)state).Post(delegate
+                    {
+                        Form_Alarm_Notification win = new Form_Alarm_Notification();
+                        win.dataFromParent = target;
+                        win.Show();
+                    }, null);
                 }
             }
         }

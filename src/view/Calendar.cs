@@ -400,6 +400,7 @@ namespace TableClock.view
             _drawFont.Dispose();
             _drawBrush.Dispose();
             _drawBack.Dispose();
+            _drawFormat.Dispose();
         }
 
         /// <summary>

@@ -95,7 +95,8 @@ namespace TableClock.view
         public void set_display_object_attribute(Graphics g, Size range, string model_dir, TableClockModel clock)
         {
             // Reconfiguring first releases the previous images and Graphics. The Graphics from the
-            // earlier call is disposed here, even if the caller passes the same object again.
+            // earlier call is disposed here, unless the caller passes the same object again.
+            if (_Graphics == g) _Graphics = null;
             free_resource();
 
             _Graphics = g;
@@ -147,6 +148,7 @@ namespace TableClock.view
         /// <param name="range">表示範囲</param>
         public void set_display_object_attribute(Graphics g, Size range)
         {
+            if (_Graphics == g) _Graphics = null;
             free_resource();
 
             _Graphics = g;

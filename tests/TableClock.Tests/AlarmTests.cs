@@ -67,6 +67,7 @@ namespace TableClock.Tests
             Form_Alarm_Notification form = Application.OpenForms.OfType<Form_Alarm_Notification>().Single();
             Ui.Pump();
             Assert.Equal("snooze test", Ui.Field<Label>(form, "label_title").Text);
+            Assert.True(form.dataFromParent.create_snooze(3).is_alarm_time(at.AddMinutes(3)));
             Ui.Field<NumericUpDown>(form, "numericUpDown_snooze").Value = 3;
             Ui.Field<Button>(form, "button_snooze").PerformClick();
             Ui.Pump();

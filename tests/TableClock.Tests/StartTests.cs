@@ -18,6 +18,11 @@ namespace TableClock.Tests
             foreach (string table in new[] { "alarm", "timer", "record_master1", "record_detail1" })
             { Assert.True(db.handle.haveTable(table, "table"), table); }
 
+            // Set up again on the Graphics it already draws with, the clock still draws.
+            view.TableClock clock = Ui.Field<view.TableClock>(form, "_clock");
+            clock.set_display_object_attribute(Ui.Field<System.Drawing.Graphics>(clock, "_Graphics"), form.ClientSize);
+            clock.draw(DateTime.Now);
+
             form.Location = new System.Drawing.Point(120, 80);
             form.Close();
             Ui.Pump();
