@@ -26,7 +26,7 @@ namespace TableClock
         {
             this.components = new System.ComponentModel.Container();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
-            this.button1 = new System.Windows.Forms.Button();
+            this.button_model_dir = new System.Windows.Forms.Button();
             this.textBox_model_dir = new System.Windows.Forms.TextBox();
             this.folderBrowserDialog_model_dir = new System.Windows.Forms.FolderBrowserDialog();
             this.listView_skin = new System.Windows.Forms.ListView();
@@ -45,7 +45,7 @@ namespace TableClock
             // 
             // groupBox1
             // 
-            this.groupBox1.Controls.Add(this.button1);
+            this.groupBox1.Controls.Add(this.button_model_dir);
             this.groupBox1.Controls.Add(this.textBox_model_dir);
             this.groupBox1.Font = new System.Drawing.Font("メイリオ", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             this.groupBox1.Location = new System.Drawing.Point(181, 15);
@@ -55,17 +55,17 @@ namespace TableClock
             this.groupBox1.TabStop = false;
             this.groupBox1.Text = "スキンの格納ディレクトリ";
             // 
-            // button1
+            // button_model_dir
             // 
-            this.button1.BackColor = System.Drawing.SystemColors.ActiveCaption;
-            this.button1.Image = global::TableClock.Properties.Resources.folder;
-            this.button1.Location = new System.Drawing.Point(439, 29);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(55, 48);
-            this.button1.TabIndex = 1;
-            this.toolTip1.SetToolTip(this.button1, "スキン画像格納ディレクトリを設定します。");
-            this.button1.UseVisualStyleBackColor = false;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.button_model_dir.BackColor = System.Drawing.SystemColors.ActiveCaption;
+            this.button_model_dir.Image = global::TableClock.Properties.Resources.folder;
+            this.button_model_dir.Location = new System.Drawing.Point(439, 29);
+            this.button_model_dir.Name = "button_model_dir";
+            this.button_model_dir.Size = new System.Drawing.Size(55, 48);
+            this.button_model_dir.TabIndex = 1;
+            this.toolTip1.SetToolTip(this.button_model_dir, "スキン画像格納ディレクトリを設定します。");
+            this.button_model_dir.UseVisualStyleBackColor = false;
+            this.button_model_dir.Click += new System.EventHandler(this.button_model_dir_Click);
             // 
             // textBox_model_dir
             // 
@@ -176,7 +176,7 @@ namespace TableClock
         }
 
         private System.Windows.Forms.GroupBox groupBox1;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button button_model_dir;
         private System.Windows.Forms.TextBox textBox_model_dir;
         private System.Windows.Forms.FolderBrowserDialog folderBrowserDialog_model_dir;
         private System.Windows.Forms.ListView listView_skin;

@@ -192,7 +192,7 @@ namespace TableClock
         /// フォルダの一覧を表示してもらい、
         /// 格納フォルダを指定する。
         /// </summary>
-        private void button1_Click(object sender, EventArgs e)
+        private void button_model_dir_Click(object sender, EventArgs e)
         {
             // 説明
             folderBrowserDialog_model_dir.Description = "スキン保存フォルダを指定してください。";
@@ -256,9 +256,9 @@ namespace TableClock
             _model_id = clock.id;
 
             // サムネイルを取得し、選択した時に表示する
-            string sumnailPath = _model_dir + Path.DirectorySeparatorChar + clock.thumbnail;
+            string thumbnailPath = _model_dir + Path.DirectorySeparatorChar + clock.thumbnail;
             // This only previews the skin; the parent is not changed until OK is pressed.
-            pictureBox_skin.ImageLocation = sumnailPath;
+            pictureBox_skin.ImageLocation = thumbnailPath;
         }
 
         /// <summary>
@@ -314,7 +314,7 @@ namespace TableClock
         {
             // Resize fires at each step of a drag, so the list height follows the edge while it
             // moves.
-            listView_Alarm_Resize();
+            resize_skin_list();
         }
         /// <summary>
         /// サイズ変更終了。
@@ -323,13 +323,13 @@ namespace TableClock
         private void Form_Setting_ResizeEnd(object sender, EventArgs e)
         {
             // This runs once more with the final size after the drag ends.
-            listView_Alarm_Resize();
+            resize_skin_list();
         }
 
         /// <summary>
         /// リストビュー部分(列)のリサイズ中調整を行う。
         /// </summary>
-        private void listView_Alarm_Resize()
+        private void resize_skin_list()
         {
             // 高さの変化量を求める
             int diff = Size.Height - _form_size_org.Height;

@@ -39,7 +39,7 @@ namespace TableClock
             this.toolStripMenuItem_timer = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem_StopWatch = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
-            this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItem_alarm = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem_setting = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem_save2registry = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem_OS = new System.Windows.Forms.ToolStripMenuItem();
@@ -68,7 +68,7 @@ namespace TableClock
             this.toolStripMenuItem_timer,
             this.toolStripMenuItem_StopWatch,
             this.toolStripSeparator2,
-            this.toolStripMenuItem1,
+            this.toolStripMenuItem_alarm,
             this.toolStripMenuItem_setting,
             this.toolStripMenuItem_record,
             this.toolStripMenuItem_save2registry,
@@ -145,13 +145,13 @@ namespace TableClock
             this.toolStripSeparator2.Name = "toolStripSeparator2";
             this.toolStripSeparator2.Size = new System.Drawing.Size(198, 6);
             // 
-            // toolStripMenuItem1
+            // toolStripMenuItem_alarm
             // 
-            this.toolStripMenuItem1.Name = "toolStripMenuItem1";
-            this.toolStripMenuItem1.Size = new System.Drawing.Size(201, 22);
-            this.toolStripMenuItem1.Text = "アラーム設定(&A)...";
-            this.toolStripMenuItem1.ToolTipText = "アラーム設定Windowを起動します。";
-            this.toolStripMenuItem1.Click += new System.EventHandler(this.toolStripMenuItem1_Click);
+            this.toolStripMenuItem_alarm.Name = "toolStripMenuItem_alarm";
+            this.toolStripMenuItem_alarm.Size = new System.Drawing.Size(201, 22);
+            this.toolStripMenuItem_alarm.Text = "アラーム設定(&A)...";
+            this.toolStripMenuItem_alarm.ToolTipText = "アラーム設定Windowを起動します。";
+            this.toolStripMenuItem_alarm.Click += new System.EventHandler(this.toolStripMenuItem_alarm_Click);
             // 
             // toolStripMenuItem_setting
             // 
@@ -218,7 +218,7 @@ namespace TableClock
             this.toolStripMenuItem_record.Name = "toolStripMenuItem_record";
             this.toolStripMenuItem_record.Size = new System.Drawing.Size(201, 22);
             this.toolStripMenuItem_record.Text = "刻々設定";
-            this.toolStripMenuItem_record.Click += new System.EventHandler(this.toolStripMenuItem_record_Click_1);
+            this.toolStripMenuItem_record.Click += new System.EventHandler(this.toolStripMenuItem_record_Click);
             // 
             // Form_TableClock
             // 
@@ -258,7 +258,7 @@ namespace TableClock
         private System.Windows.Forms.Label label_size;
         private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_DateTime;
         private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_setting;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_alarm;
         private System.Windows.Forms.Timer timer_alarm;
         private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_TopMost;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;

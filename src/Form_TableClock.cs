@@ -16,7 +16,7 @@ namespace TableClock
             rectangle
         }
         shape_def _shape = shape_def.circle;
-        bool _is_Size_modification = true;      // trueの場合はサイズ固定
+        bool _is_Size_fixed = true;      // trueの場合はサイズ固定
         public String _model_dir;               // XMLファイルが存在するディレクトリPATH
         public String _model_id;                // 使用するモデルのID
         float _aspect_ratio = 1.0f;             // 高さと幅の比率（高さ/幅）
@@ -63,7 +63,7 @@ namespace TableClock
             _form_Alarm = null;
             _form_datetime = null;
             _form_calendar = null;
-            _is_Size_modification = true;       // サイズ等がいじれない状態でスタート
+            _is_Size_fixed = true;       // サイズ等がいじれない状態でスタート
             FormBorderStyle = FormBorderStyle.None;
             _is_timer_alarm_start = false;
 
@@ -205,7 +205,7 @@ namespace TableClock
             GraphicsPath drawArea_path = new GraphicsPath();
             // In fixed-size mode a circular skin clips the window to its circle. In sizable mode
             // the whole window is kept so the border and size grip stay usable.
-            if (_is_Size_modification)
+            if (_is_Size_fixed)
             {
                 if (_shape == shape_def.circle)
                 {
@@ -266,19 +266,19 @@ namespace TableClock
 
         /// <summary>
         /// With CheckOnClick set, Checked already holds the new state when Click fires. Checked
-        /// means sizable, so _is_Size_modification becomes false.
+        /// means sizable, so _is_Size_fixed becomes false.
         /// </summary>
         private void SToolStripMenuItem_Size_Click(object sender, EventArgs e)
         {
             ToolStripMenuItem toolStripMenuItem = (sender as ToolStripMenuItem);
             if (toolStripMenuItem.Checked)
             {// サイズ変更可の状態
-                _is_Size_modification = false;
+                _is_Size_fixed = false;
                 FormBorderStyle = FormBorderStyle.Sizable;
             }
             else
             {// サイズ変更不可のサイズ固定状態
-                _is_Size_modification = true;
+                _is_Size_fixed = true;
                 FormBorderStyle = FormBorderStyle.None;    // フォーム形状を無しにする
             }
             // Switches the region between the skin shape and the full rectangle to match the new
@@ -350,7 +350,7 @@ namespace TableClock
             _form_setting.Show();
         }
 
-        private void toolStripMenuItem1_Click(object sender, EventArgs e)
+        private void toolStripMenuItem_alarm_Click(object sender, EventArgs e)
         {
             if (_form_Alarm != null)
             { return; }
@@ -379,7 +379,7 @@ namespace TableClock
             { _form_datetime.TopMost = _is_TopMost; }
         }
 
-        private void toolStripMenuItem_record_Click_1(object sender, EventArgs e)
+        private void toolStripMenuItem_record_Click(object sender, EventArgs e)
         {
             if (_Record_mente == null)
             {

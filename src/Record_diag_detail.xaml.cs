@@ -92,7 +92,7 @@ namespace TableClock
 
             // The master list is filled before DataContext is set. The combo box binds to
             // TR_master_list.
-            handle.get_Table_Recoad_master_List(_Table_Record_master);
+            handle.get_Table_Record_master_List(_Table_Record_master);
 
             this.DataContext = new { TR_master_list = _Table_Record_master };
 

@@ -90,7 +90,7 @@ namespace TableClock
         {
             // The caller must set _target_master before the window loads. It selects the rows and
             // supplies the Y-axis label.
-            handle.get_Table_Recoad_detail_By_master_List(_target_master, _detail_list);
+            handle.get_Table_Record_detail_By_master_List(_target_master, _detail_list);
 
             X_name.Text = "日付（秒）";
             Y_name.Text = _target_master.title;

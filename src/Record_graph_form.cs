@@ -40,7 +40,7 @@ namespace TableClock
 
             this.Text = _target_master.title + "：" + _target_master.note;
 
-            handle.get_Table_Recoad_detail_By_master_List(_target_master, _detail_list);
+            handle.get_Table_Record_detail_By_master_List(_target_master, _detail_list);
 
             String titlename = _target_master.title;
             // Drops the designer's placeholder series so only this record's series is plotted.

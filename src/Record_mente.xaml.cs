@@ -50,16 +50,16 @@ namespace TableClock
                // Extract WINDOWPLACEMENT
                if (this.WindowSettings.Placement.HasValue)
                {
-                       var wp = new System.Windows.Interop.WindowInteropHelper(this).Handle;
-                       var wp2 = this.WindowSettings.Placement.Value;
+                       var hwnd = new System.Windows.Interop.WindowInteropHelper(this).Handle;
+                       var wp = this.WindowSettings.Placement.Value;
                        // SetWindowPlacement requires length to equal the struct size; a stored or
                        // default value is not relied on.
-                       wp2.length = System.Runtime.InteropServices.Marshal.SizeOf(typeof(tool.WINDOWPLACEMENT));
-                       wp2.flags = 0;
+                       wp.length = System.Runtime.InteropServices.Marshal.SizeOf(typeof(tool.WINDOWPLACEMENT));
+                       wp.flags = 0;
                        // A window saved while minimized reopens as normal instead of coming back
                        // hidden on the taskbar.
-                       wp2.showCmd = (wp2.showCmd == tool.SW.SHOWMINIMIZED ? tool.SW.SHOWNORMAL : wp2.showCmd);
-                       tool.NativeMethods.SetWindowPlacement(wp, ref wp2);
+                       wp.showCmd = (wp.showCmd == tool.SW.SHOWMINIMIZED ? tool.SW.SHOWNORMAL : wp.showCmd);
+                       tool.NativeMethods.SetWindowPlacement(hwnd, ref wp);
                }
         }
         /// <summary>
@@ -103,7 +103,7 @@ namespace TableClock
         {
             // The list is filled in place, so the ObservableCollection bound to the ListView stays
             // the same instance.
-            db.handle.get_Table_Recoad_master_List(_Table_Record_master);
+            db.handle.get_Table_Record_master_List(_Table_Record_master);
             if (_Table_Record_master.Count < 1)
             {
                 // With no groups, a new unsaved group stands in; the detail add and chart buttons
@@ -115,7 +115,7 @@ namespace TableClock
                 _target_master = _Table_Record_master[0];
             }
             textBox_record_title.Text = _target_master.title;
-            db.handle.get_Table_Recoad_detail_By_masterID_List(_target_master, _Table_Record_detail);
+            db.handle.get_Table_Record_detail_By_masterID_List(_target_master, _Table_Record_detail);
 
             // DataContextの再設定(SQLなしで設定)
             set_DataContext();
@@ -172,7 +172,7 @@ namespace TableClock
             _target_master = new db.Table_Record_master();  // 削除したグループは選択を外す
             // Only the group list is reloaded; the detail list and title still show whatever was
             // loaded before.
-            db.handle.get_Table_Recoad_master_List(_Table_Record_master);
+            db.handle.get_Table_Record_master_List(_Table_Record_master);
         }
 
         private void listView_master_MouseDoubleClick(object sender, MouseButtonEventArgs e)
@@ -183,7 +183,7 @@ namespace TableClock
                 return;
             }
             _target_master = (db.Table_Record_master)listView_master.SelectedItem;
-            db.handle.get_Table_Recoad_detail_By_masterID_List(_target_master, _Table_Record_detail);
+            db.handle.get_Table_Record_detail_By_masterID_List(_target_master, _Table_Record_detail);
             textBox_record_title.Text = _target_master.title;
         }
 
@@ -227,7 +227,7 @@ namespace TableClock
             }
             db.Table_Record_detail selected_target = (db.Table_Record_detail)listView_detail.SelectedItem;
             db.handle.exec_sql(selected_target.make_delete_sql());
-            db.handle.get_Table_Recoad_detail_By_master_List(_target_master, _Table_Record_detail);
+            db.handle.get_Table_Record_detail_By_master_List(_target_master, _Table_Record_detail);
         }
 
         private void button_detail_chart_Click(object sender, RoutedEventArgs e)

@@ -22,7 +22,7 @@ namespace TableClock.db
         //
         // Record_masterテーブルのレコードを表すクラス。
         // 
-        static public string sql01 = "select * from " + _table_name + ";";
+        static public string select_all_sql = "select * from " + _table_name + ";";
 
         public long _id { get; set; }
         public string title { get; set; }

@@ -246,9 +246,9 @@ namespace TableClock.db
         /// Clears the caller's collection first, so bound views are emptied even when the query
         /// returns no rows.
         /// </summary>
-        public static void get_Table_Recoad_master_List(ObservableCollection<Table_Record_master> list)
+        public static void get_Table_Record_master_List(ObservableCollection<Table_Record_master> list)
         {
-            String sql = Table_Record_master.sql01;
+            String sql = Table_Record_master.select_all_sql;
 
             list.Clear();
 
@@ -271,7 +271,7 @@ namespace TableClock.db
         /// Rows keep X and Y at 0 because type is set only after construction; use the other
         /// overload when chart values are needed.
         /// </summary>
-        public static void get_Table_Recoad_detail_By_masterID_List(Table_Record_master master, ObservableCollection<Table_Record_detail> list)
+        public static void get_Table_Record_detail_By_masterID_List(Table_Record_master master, ObservableCollection<Table_Record_detail> list)
         {
             String sql = Table_Record_detail.make_selectBymasterID_sql(master._id);
 
@@ -299,7 +299,7 @@ namespace TableClock.db
         /// <summary>
         /// Passes the type into the constructor so that X and Y are computed for charting.
         /// </summary>
-        public static void get_Table_Recoad_detail_By_master_List(Table_Record_master master, ObservableCollection<Table_Record_detail> list)
+        public static void get_Table_Record_detail_By_master_List(Table_Record_master master, ObservableCollection<Table_Record_detail> list)
         {
             String sql = Table_Record_detail.make_selectBymasterID_sql(master._id);
 

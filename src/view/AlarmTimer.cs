@@ -15,10 +15,10 @@ namespace TableClock.view
             // タイマーの設定
             System.Threading.TimerCallback callback = MyTimerCallback;
             // Period in milliseconds: 60000 ms is one check per minute.
-            long dueTime = 60000;
+            long period = 60000;
             // A due time of 0 runs the first check at once rather than after a minute. The UI
             // thread's context is handed on, so the windows are opened on that thread.
-            _timer = new System.Threading.Timer(callback, SynchronizationContext.Current, 0, dueTime);
+            _timer = new System.Threading.Timer(callback, SynchronizationContext.Current, 0, period);
         }
         private static void MyTimerCallback(object state)
         {

@@ -202,7 +202,7 @@ namespace TableClock.view
             // sit on top of every cell background.
             draw_title();
 
-            draw_rulred_line();
+            draw_ruled_line();
 
             _Graphics.TranslateTransform(-t.X, -t.Y);
         }
@@ -543,7 +543,7 @@ namespace TableClock.view
         /// <summary>
         /// 枠線を表示する
         /// </summary>
-        private void draw_rulred_line()
+        private void draw_ruled_line()
         {
             Pen _drawPen = new Pen(parameters.prm_line_color.get_Color(), parameters.prm_line_width);
 

@@ -18,7 +18,7 @@ namespace TableClock.Tests
         public void Alarm_settings_add_edit_switch_off_and_delete_are_stored()
         {
             Form_TableClock clock = Ui.NewClock();
-            Ui.Click(clock, "toolStripMenuItem1");
+            Ui.Click(clock, "toolStripMenuItem_alarm");
             Form_Alarm form = clock._form_Alarm;
             string wav = Path.GetTempFileName();
             DateTime at = DateTime.Today.AddDays(2).AddHours(7).AddMinutes(30);
@@ -59,7 +59,7 @@ namespace TableClock.Tests
         public void Due_alarm_opens_a_notification_whose_snooze_stores_it_the_chosen_minutes_later()
         {
             Form_TableClock clock = Ui.NewClock();
-            Ui.Click(clock, "toolStripMenuItem1");
+            Ui.Click(clock, "toolStripMenuItem_alarm");
             DateTime at = DateTime.Now.AddSeconds(5);
             db.handle.insert(db.Table_alarm._table_name, new db.Table_alarm(at, "snooze test", "").make_insert_sql());
 

@@ -45,7 +45,7 @@ namespace TableClock.Tests
             edited.title = "Bob's 体重";
             edited.note = "朝";
             handle.exec_sql(edited.make_update_sql());
-            handle.get_Table_Recoad_master_List(masters);
+            handle.get_Table_Record_master_List(masters);
             Table_Record_master read = masters.Single(m => m._id == weight._id);
             Assert.Equal("Bob's 体重|朝|1", read.title + "|" + read.note + "|" + read.type);
 
@@ -58,20 +58,20 @@ namespace TableClock.Tests
             handle.exec_sql(gone.make_delete_sql());
             add_detail(run, new DateTime(2024, 5, 1, 6, 0, 0), "1:30:30");
 
-            handle.get_Table_Recoad_detail_By_master_List(read, details);
+            handle.get_Table_Record_detail_By_master_List(read, details);
             Assert.Equal(new[] { 65.0, 64.0 }, details.Select(d => d.Y));
             Assert.Equal(new DateTime(2024, 5, 1, 7, 30, 0), details[0].date);
             Assert.Equal(first._id, details[0]._id);
-            handle.get_Table_Recoad_detail_By_master_List(run, details);
+            handle.get_Table_Record_detail_By_master_List(run, details);
             Assert.Equal(90.5, details.Single().Y);
 
             delete_master(read);
             delete_master(run);
-            handle.get_Table_Recoad_master_List(masters);
+            handle.get_Table_Record_master_List(masters);
             Assert.DoesNotContain(masters, m => m._id == weight._id || m._id == run._id);
             foreach (Table_Record_master m in new[] { read, run })
             {
-                handle.get_Table_Recoad_detail_By_master_List(m, details);
+                handle.get_Table_Record_detail_By_master_List(m, details);
                 Assert.Empty(details);
             }
         }
