@@ -58,7 +58,7 @@ namespace TableClock
         {
             DoubleBuffered = true;      // ちらつき防止
             TopMost = _is_TopMost;
-            (contextMenuStrip1.Items["toolStripMenuItem_TopMost"] as ToolStripMenuItem).Checked = _is_TopMost;
+            toolStripMenuItem_TopMost.Checked = _is_TopMost;
             _form_setting = null;
             _form_Alarm = null;
             _form_datetime = null;

@@ -102,7 +102,7 @@ namespace TableClock.db
 
             // Integer division by 600,000,000 ticks, which is one minute, gives whole minutes
             // since 0001-01-01; anything below a minute is discarded.
-            this.X = ticks / 600000000L;
+            this.X = ticks / TimeSpan.TicksPerMinute;
         }
 
         /// <summary>

@@ -119,8 +119,8 @@ namespace TableClock.view
             Size clock_size = clock_range;								//適用するサイズ
 
             //サイズの調整
-            float rate_x = (float)clock_size.Width / (float)back_size.Width;		//出力エリアにうまくはまるように調整
-            float rate_y = (float)clock_size.Height / (float)back_size.Height;
+            float rate_x = (float)clock_size.Width / back_size.Width;		//出力エリアにうまくはまるように調整
+            float rate_y = (float)clock_size.Height / back_size.Height;
 
             float resizeFactor = 1;
             int draw_width, draw_height;
@@ -132,15 +132,15 @@ namespace TableClock.view
                 resizeFactor = rate_x;
                 // The image size is divided by the design size, so design coordinates convert to
                 // image pixels before resizeFactor scales them to the output.
-                actual_rate = (float)(back_size.Width / width0);
+                actual_rate = back_size.Width / width0;
                 draw_width = clock_size.Width;
-                draw_height = (int)(System.Math.Round((float)back_size.Height * rate_x));
+                draw_height = (int)(System.Math.Round(back_size.Height * rate_x));
             }
             else
             {
                 resizeFactor = rate_y;
-                actual_rate = (float)(back_size.Height / height0);
-                draw_width = (int)(System.Math.Round((float)back_size.Width * rate_y));
+                actual_rate = back_size.Height / height0;
+                draw_width = (int)(System.Math.Round(back_size.Width * rate_y));
                 draw_height = clock_size.Height;
             }
 
@@ -152,8 +152,8 @@ namespace TableClock.view
 
             // The background is centred in the output area along whichever axis has space left
             // over.
-            _org_point = new Point(pos.X + (int)(((float)clock_size.Width - (float)draw_size.Width) * 0.5),
-                pos.Y + (int)(((float)clock_size.Height - (float)draw_size.Height) * 0.5));						//出力エリア内での含める場合のはしっこで
+            _org_point = new Point(pos.X + (int)((clock_size.Width - draw_size.Width) * 0.5),
+                pos.Y + (int)((clock_size.Height - draw_size.Height) * 0.5));						//出力エリア内での含める場合のはしっこで
 
             _hour_hand_bitmap = getBitmapByScale(Image.FromFile("Resources/hour_hand.png"), resizeFactor);
             _minute_hand_bitmap = getBitmapByScale(Image.FromFile("Resources/minute_hand.png"), resizeFactor);
@@ -231,7 +231,7 @@ namespace TableClock.view
             // The hands leave a rotated transform behind, so it is reset before the text is placed
             // in untransformed coordinates.
             _Graphics.ResetTransform();
-            _Graphics.DrawString(str_in, _drawFont, _drawBrush, (float)pos.X, (float)pos.Y, _drawFormat);
+            _Graphics.DrawString(str_in, _drawFont, _drawBrush, pos.X, pos.Y, _drawFormat);
         }
 
         /// <summary>
@@ -246,8 +246,7 @@ namespace TableClock.view
             // Each hand starts from an identity transform, so earlier rotations do not add up.
             _Graphics.ResetTransform();
             _Graphics.TranslateTransform(center.X, center.Y);
-            float angle = angle_in;
-            _Graphics.RotateTransform(angle);
+            _Graphics.RotateTransform(angle_in);
             // The hand image is offset by its own pivot, so the pivot lands on the dial centre and
             // the image rotates around it.
             _Graphics.DrawImage(bmp, -hand.X, -hand.Y);
@@ -271,30 +270,28 @@ namespace TableClock.view
         /// <param name="time_now">現在時刻</param>
         public void set_time(long time_now)
         {
-            long num, num2;//ms→h,m,s
+            long hour, rest;//ms→h,m,s
 
             // The input is in milliseconds: 3,723,000 ms gives 1 h, 2 min and 3 s, displayed as
             // "01:02:03".
-            num = (long)(time_now / _hour_0);  //h
-            num2 = (long)(time_now % _hour_0);
+            hour = time_now / _hour_0;  //h
+            rest = time_now % _hour_0;
 
-            long num3 = (long)(num2 / _minute_0);	//m
-            num2 = (long)(num2 % _minute_0);
+            long minute = rest / _minute_0;	//m
+            rest = rest % _minute_0;
 
-            long second = (long)(num2 / 1000);
+            long second = rest / 1000;
 
             // D2 pads only to two digits. 100 hours or more prints three digits.
-            _disp_now = string.Format("{0:D2}:{1:D2}:{2:D2}", num, num3, second);
+            _disp_now = string.Format("{0:D2}:{1:D2}:{2:D2}", hour, minute, second);
 
             //各針角度
-            num2 = num;
             // The hour hand moves on a dial with 10 positions of 36° each, so 13 hours gives 3 and
             // 108°.
-            num2 = (long)(num2 % 10);   //0-9
             // The arithmetic is integer arithmetic on longs. The hands jump in whole steps: 6° per
             // minute or second, so 45 s gives 270°.
-            _hour_angle = num2 * 360 / 10;
-            _minute_angle = num3 * 360 / 60;
+            _hour_angle = hour % 10 * 360 / 10;   //0-9
+            _minute_angle = minute * 360 / 60;
             _second_angle = second * 360 / 60;
         }
 

@@ -101,11 +101,10 @@ namespace TableClock.view
 
             _Graphics = g;
 
-            string model_file_folder = model_dir;
             string clock_bmp_file, hour_hand_bmp_file, minute_hand_bmp_file, second_hand_bmp_file;
 
             // The image file names come from the model, relative to model_dir.
-            clock_bmp_file = model_file_folder + System.IO.Path.DirectorySeparatorChar + clock.body;
+            clock_bmp_file = model_dir + System.IO.Path.DirectorySeparatorChar + clock.body;
             hour_hand_bmp_file = model_dir + System.IO.Path.DirectorySeparatorChar + clock.hour_hand;
             minute_hand_bmp_file = model_dir + System.IO.Path.DirectorySeparatorChar + clock.minute_hand;
             second_hand_bmp_file = model_dir + System.IO.Path.DirectorySeparatorChar + clock.second_hand;
@@ -254,8 +253,7 @@ namespace TableClock.view
         {
             _Graphics.ResetTransform();
             _Graphics.TranslateTransform(center.X, center.Y);
-            float _angle = angle_in;
-            _Graphics.RotateTransform(_angle);
+            _Graphics.RotateTransform(angle_in);
             _Graphics.DrawImage(bmp, -hand.X, -hand.Y);
         }
 
